@@ -8,7 +8,6 @@ using static System.Net.Mime.MediaTypeNames;
 using System.Diagnostics;
 using OfficeOpenXml.ConditionalFormatting;
 using System.Runtime.InteropServices;
-using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.WindowsAPICodePack.Dialogs;
 
 
@@ -1815,7 +1814,7 @@ namespace WindowsFormsApplication3
         /// App.施工地域広域. An unlisted code leaves both unchanged. Note that code 9 belongs with 18 and
         /// 19, not with 5 to 8.
         /// </summary>
-        private void 地域判別(int 東京都区CODE)
+        public void 地域判別(int 東京都区CODE)
         {
 
             switch (東京都区CODE)

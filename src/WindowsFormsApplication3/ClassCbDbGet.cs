@@ -27,19 +27,19 @@ namespace WindowsFormsApplication3
 
             CMdb.Connect(dsn, -1);
 
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
-            Getコンボボックス用DB取得_sub("", ds単価);
+            Getコンボボックス用DB取得_sub("T01_単価_清掃工土砂", ds単価);
+            Getコンボボックス用DB取得_sub("T02_単価_モルタル除去工", ds単価);
+            Getコンボボックス用DB取得_sub("T03_単価_ｺﾝｸﾘｰﾄ除去工", ds単価);
+            Getコンボボックス用DB取得_sub("T04_単価_管フサ等除去工", ds単価);
+            Getコンボボックス用DB取得_sub("T05_単価_清掃工伏越人孔", ds単価);
+            Getコンボボックス用DB取得_sub("T06_単価_清掃工人孔人力", ds単価);
+            Getコンボボックス用DB取得_sub("T07_単価_管きょ洗浄工", ds単価);
+            Getコンボボックス用DB取得_sub("T08_単価_管フサ伏越人孔", ds単価);
+            Getコンボボックス用DB取得_sub("T09_単価_共通仮設費", ds単価);
+            Getコンボボックス用DB取得_sub("T10_単価_土砂処分工", ds単価);
+            Getコンボボックス用DB取得_sub("T11_単価_モルタルｺﾝｸﾘｰﾄ処分工", ds単価);
+            Getコンボボックス用DB取得_sub("T12_単価_管フサ処分工", ds単価);
+            Getコンボボックス用DB取得_sub("計算_円形管閉塞断面", ds単価);
 
 
             CMdb.Disconnect();
@@ -53,7 +53,7 @@ namespace WindowsFormsApplication3
 
             CMdb.Connect(dsn, -1);
 
-            Getコンボボックス用DB取得_sub("", dscb管路内清掃工);
+            Getコンボボックス用DB取得_sub("M_CB_00_施工地域", dscb管路内清掃工);
             Getコンボボックス用DB取得_sub2("M_CB_01_施工区分", "T_CB_01_施工区分_1", dscb管路内清掃工);
             Getコンボボックス用DB取得_sub2("M_CB_01_施工区分", "T_CB_01_施工区分_2", dscb管路内清掃工);
             Getコンボボックス用DB取得_sub2("M_CB_01_施工区分", "T_CB_01_施工区分_3", dscb管路内清掃工);

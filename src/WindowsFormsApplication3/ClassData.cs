@@ -85,17 +85,17 @@ namespace WindowsFormsApplication3
 
                 public void AddTable(string dsn)
         {
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
-            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB01_共通情報", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB02_共通仮設費", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB03_個別情報", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB04_個別情報_異常個所状況報告書", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB05_個別情報_清掃土砂等発生量報告書", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB06_個別情報_発生量報告書", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB07_工事内容_入力値", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB08_作業情報", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB09_処分工", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB10_デフォルト設定", dsn));
+            App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工入力データ("DB11_工事内容_計算詳細", dsn));
 
             App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工呼出データ("DBF3_お客様サービス課長"));
             App.ds工事.Tables.Add(CDb管路内清掃工.Get管路内清掃工呼出データ("DBF4_下水道事務所長"));

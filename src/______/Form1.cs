@@ -72,6 +72,7 @@ namespace 管路内清掃工
             {
                 //データ設定 テキストボックス クリア
                 INP.Clear();
+                InpSet入力値();
 
                 //データ設定 テキストボックス 空欄データの設定
                 デフォルトデータからテキストボックス();
@@ -81,6 +82,7 @@ namespace 管路内清掃工
 
             //データ読み込み クリア
             INP.Clearデフォルトデータ参照();
+            InpSet入力値();
 
             //デフォルトデータの作成
             System.Collections.Generic.Dictionary<string, string> 辞書デフォルト = デフォルトデータ作成(INP);

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using 管路内清掃工;
-using 管路内清掃工積算システム次世代;
-using 下水道積算システム共通ライブラリ;
 
 namespace 管路内清掃工
 {

@@ -384,6 +384,22 @@ namespace 管路内清掃工
             return デフォルトデータDictionary;
         }
         //------------------------------------------------------
+        //       デフォルトデータファイル作成
+        //------------------------------------------------------
+        public static void デフォルトデータファイル作成(Dictionary<string, string> デフォルトデータDictionary)
+        {
+            // デフォルトデータファイル読み込み reads it back: Shift_JIS, a "key TAB value" line per entry.
+            var lines = デフォルトデータDictionary.Select(kv => kv.Key + "\t" + kv.Value);
+            File.WriteAllLines(デフォルト設定のファイルパス, lines, Encoding.GetEncoding("Shift_JIS"));
+        }
+        //------------------------------------------------------
+        //     デフォルト設定のファイルパス
+        //------------------------------------------------------
+        public static string デフォルト設定のファイルパス
+        {
+            get { return App.m_defDir + @"\デフォルト設定.txt"; }
+        }
+        //------------------------------------------------------
         //     デフォルトファイルの存在チェック
         //------------------------------------------------------
         public static bool デフォルトファイルの存在チェック()
@@ -558,6 +574,14 @@ namespace 管路内清掃工
         }
 
         //--------------------------------------------------
+        //     地域判別: 選択された出張所の広域
+        //--------------------------------------------------
+        private void 地域判別()
+        {
+            new CExOut().地域判別(Convert.ToInt32(cb出張所.SelectedValue));
+        }
+
+        //--------------------------------------------------
         //     下水道事務所長名呼出
         //--------------------------------------------------
         private void bt事務所長名呼出_Click(object sender, EventArgs e)
@@ -568,6 +592,35 @@ namespace 管路内清掃工
             App.ErrMessage = "";
 
             事務所長名呼出();
+        }
+
+        //--------------------------------------------------
+        //     呼出登録: 1 お客様サービス課長, 2 下水道事務所長, 3 現場管理者,
+        //     4 処理委託業者 (登録), 5 現場管理者, 6 処理委託業者 (呼出)
+        //--------------------------------------------------
+        private void 呼出登録(int 呼出code)
+        {
+            var inp = App.dt.ks.inp;
+            App.呼出code = 呼出code;
+            App.選択row = -1;
+            // Form呼出登録 shows the list that is loaded here.
+            if (呼出code == 1) App.dt.Read_sk();
+            else if (呼出code == 2) App.dt.Read_gj();
+            else if (呼出code == 3 || 呼出code == 5) App.dt.Read_gk();
+            else App.dt.Read_si();
+
+            new Form呼出登録().ShowDialog();
+            if (!App.OK) return;
+
+            if (呼出code == 1) お客様サービス課長呼出();
+            else if (呼出code == 2) 事務所長名呼出();
+            else if (呼出code == 3 || 呼出code == 5) tx現場管理者名.Text = inp.gk.C現場管理者list[App.選択row].現場管理者_手入力;
+            else
+            {
+                tx処理委託業者名.Text = inp.si.C処理委託業者list[App.選択row].処理業者_手入力;
+                tx担当者.Text = inp.si.C処理委託業者list[App.選択row].担当者_手入力;
+                tx電話番号2.Text = inp.si.C処理委託業者list[App.選択row].電話番号_手入力;
+            }
         }
 
         private void 事務所長名呼出()

@@ -351,6 +351,58 @@ namespace 管路内清掃工
             }
         }
 
+        private void bt選任届印刷_Click(object sender, EventArgs e)
+        {
+            this.入力値setInp();
+            try
+            {
+                new CExOut().選任届();
+            }
+            catch (Exception)
+            {
+                App.ErrMessage = "入力値が不足しています。";
+                MessageBox.Show(App.ErrMessage, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void bt発生量報告書印刷_Click(object sender, EventArgs e)
+        {
+            this.入力値setInp();
+            try
+            {
+                new CExOut().モルタル発生量報告書();
+            }
+            catch (Exception)
+            {
+                App.ErrMessage = "入力値が不足しています。";
+                MessageBox.Show(App.ErrMessage, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void bt完了届内訳書印刷_Click(object sender, EventArgs e)
+        {
+            string str = "";
+            if ((str = this.エラーチェック()) != "")
+            {
+                MessageBox.Show("入力エラー = " + str, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else
+            {
+                try
+                {
+                    this.入力値setInp();
+                    this.計算詳細();
+                    this.完了届内訳書list出力();
+                    new CExOut().完了届内訳書();
+                }
+                catch (Exception)
+                {
+                    App.ErrMessage = "入力値が不足しています。";
+                    MessageBox.Show(App.ErrMessage, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+        }
+
         /// <summary>
         /// The completion form needs the computed detail and the breakdown list built before
         /// output, in this order.

@@ -1,4 +1,3 @@
-using ExcelControl;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
