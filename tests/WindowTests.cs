@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using 管路内清掃工;
+
+namespace PipeCleaning.Tests
+{
+    /// <summary>The main window as Program.Main opens it, under Xvfb.</summary>
+    public class WindowTests : TestBase
+    {
+        protected static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        protected static Form入力画面 OpenWindow()
+        {
+            var form = new Form入力画面();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>出張所 千代田, dates in 令和7年度 and one route: 清掃工, HP 300, 土砂深 20, 延長 12.3.</summary>
+        protected static void EnterRoute(Form入力画面 form)
+        {
+            Find<ComboBox>(form, "cb出張所").SelectedValue = 1;
+            Find<TextBox>(form, "tx管掃").Text = "123";
+            Find<TextBox>(form, "tx当初工期_着手_年").Text = "7";
+            Find<TextBox>(form, "tx当初工期_着手_月").Text = "4";
+            Find<TextBox>(form, "tx当初工期_着手_日").Text = "1";
+            Find<TextBox>(form, "tx当初工期_完了_年").Text = "7";
+            Find<TextBox>(form, "tx当初工期_完了_月").Text = "9";
+            Find<TextBox>(form, "tx当初工期_完了_日").Text = "30";
+            var grid = Find<DataGridView>(form, "dgv工事内容");
+            grid[2, 0].Value = "1";
+            grid[3, 0].Value = 1;
+            grid[4, 0].Value = 1;
+            grid[5, 0].Value = "300";
+            grid[6, 0].Value = "20";
+            grid[8, 0].Value = "12.3";
+        }
+
+        [Fact]
+        public void WindowOpensWithTheOffices()
+        {
+            var form = OpenWindow();
+            var offices = Find<ComboBox>(form, "cb出張所");
+            Assert.Equal(24, offices.Items.Count);
+            offices.SelectedValue = 23;
+            Assert.Equal("世田谷", offices.Text);
+            Assert.Equal(99, Find<DataGridView>(form, "dgv工事内容").Rows.Count);
+            Assert.True(File.Exists(Form入力画面.デフォルト設定のファイルパス.Replace('\\', '/')));
+        }
+
+        [Fact]
+        public void CalculationFillsTheDetailRow()
+        {
+            var form = OpenWindow();
+            EnterRoute(form);
+            Find<Button>(form, "bt計算開始").PerformClick();
+            var detail = Find<DataGridView>(form, "dgv計算詳細");
+            // 迅速 and 昼 (the defaults): HP 300 at 20 % is A01-300-20-11 at 2100 a metre.
+            Assert.Equal("HP 300", detail[2, 0].Value);
+            Assert.Equal("2100", detail[8, 0].Value);
+            Assert.Equal("25830", detail[9, 0].Value);
+            Assert.Equal("迅・昼", detail[10, 0].Value);
+            Assert.Equal("A01-300-20-11", detail[11, 0].Value);
+            Assert.Equal("0.010064", detail[12, 0].Value);
+            Assert.Equal("0.123787", detail[14, 0].Value);
+            Assert.Equal("0.123787", detail[14, 1].Value);
+            Assert.Equal("0.1", Find<TextBox>(form, "tx計算値_土砂").Text);
+        }
+
+        [Fact]
+        public void ErrorCheckReportsAMissingDiameterAndADateOutsideTheYear()
+        {
+            var form = OpenWindow();
+            EnterRoute(form);
+            Find<DataGridView>(form, "dgv工事内容")[5, 0].Value = "";
+            Assert.Equal("\r\n路線1：管径がありません。", Call(form, "エラーチェック"));
+            Find<TextBox>(form, "tx当初工期_着手_年").Text = "8";
+            Find<TextBox>(form, "tx当初工期_着手_月").Text = "5";
+            Assert.Equal("当初工期_着手 入力エラー：年度内の日付を入力して下さい。", Call(form, "エラーチェック"));
+        }
+
+        [Fact]
+        public void ACalledNameChangeReachesTheDatabase()
+        {
+            string copy = Path.Combine(NewFolder(), "DB_呼出データ.mdb");
+            File.Copy(App.m_Table_Def_呼出.Replace('\\', '/'), copy);
+            App.m_Table_Def_呼出 = copy;
+            App.呼出code = 1;
+            App.選択row = 2;
+            App.dt.Read_sk();
+            var dialog = new Form呼出変更();
+            dialog.Show();
+            Find<TextBox>(dialog, "tx名前").Text = "東部 一郎";
+            Find<Button>(dialog, "btOK").PerformClick();
+            Assert.Equal("東部 一郎", Query(copy, "SELECT お客様サービス課長 FROM DBF3_お客様サービス課長 WHERE CODE = 2"));
+            Assert.Equal("東部 一郎", App.dt.ks.inp.sk.Cサービス課長list[2].お客様サービス課長_手入力);
+        }
+    }
+}
