@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using WindowsFormsApplication3;
 using Xunit;
+using 管路内清掃工;
 
 
 namespace PipeCleaning.Tests
@@ -42,6 +44,39 @@ namespace PipeCleaning.Tests
             string dir = Path.Combine(Path.GetTempPath(), "pipecleaning-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        protected static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        protected static Form入力画面 OpenWindow()
+        {
+            var form = new Form入力画面();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>出張所 千代田, dates in 令和7年度 and one route: 清掃工, HP 300, 土砂深 20, 延長 12.3.</summary>
+        protected static void EnterRoute(Form入力画面 form)
+        {
+            Find<ComboBox>(form, "cb出張所").SelectedValue = 1;
+            Find<TextBox>(form, "tx管掃").Text = "123";
+            Find<TextBox>(form, "tx当初工期_着手_年").Text = "7";
+            Find<TextBox>(form, "tx当初工期_着手_月").Text = "4";
+            Find<TextBox>(form, "tx当初工期_着手_日").Text = "1";
+            Find<TextBox>(form, "tx当初工期_完了_年").Text = "7";
+            Find<TextBox>(form, "tx当初工期_完了_月").Text = "9";
+            Find<TextBox>(form, "tx当初工期_完了_日").Text = "30";
+            var grid = Find<DataGridView>(form, "dgv工事内容");
+            grid[2, 0].Value = "1";
+            grid[3, 0].Value = 1;
+            grid[4, 0].Value = 1;
+            grid[5, 0].Value = "300";
+            grid[6, 0].Value = "20";
+            grid[8, 0].Value = "12.3";
         }
 
         protected static object Call(object target, string method, params object[] args)

@@ -145,7 +145,7 @@ namespace WindowsFormsApplication3
             // file handle is no longer held.
             if (完了後ファイル開く == true)
             {
-                System.Diagnostics.Process.Start(strPath);
+                sb.関連付けで開く(strPath);
             }
         }
 
@@ -428,7 +428,7 @@ namespace WindowsFormsApplication3
                 }
                 if (完了後ファイル開く == true)
                 {
-                    System.Diagnostics.Process.Start(strPath);
+                    sb.関連付けで開く(strPath);
                 }
             }
             finally
@@ -778,7 +778,7 @@ namespace WindowsFormsApplication3
             }
             if (完了後ファイル開く == true)
             {
-                System.Diagnostics.Process.Start(strPath);
+                sb.関連付けで開く(strPath);
             }
         }
 
@@ -958,7 +958,7 @@ namespace WindowsFormsApplication3
             }
             if (完了後ファイル開く == true)
             {
-                System.Diagnostics.Process.Start(strPath);
+                sb.関連付けで開く(strPath);
             }
         }
 
@@ -1073,7 +1073,7 @@ namespace WindowsFormsApplication3
 
             if (完了後ファイル開く == true)
             {
-                System.Diagnostics.Process.Start(strPath);
+                sb.関連付けで開く(strPath);
             }
         }
 
@@ -1343,7 +1343,7 @@ namespace WindowsFormsApplication3
             }
             if (完了後ファイル開く == true)
             {
-                System.Diagnostics.Process.Start(strPath);
+                sb.関連付けで開く(strPath);
             }
         }
 
@@ -1432,7 +1432,7 @@ namespace WindowsFormsApplication3
             }
             if (完了後ファイル開く == true)
             {
-                System.Diagnostics.Process.Start(strPath);
+                sb.関連付けで開く(strPath);
             }
         }
 
@@ -1726,7 +1726,7 @@ namespace WindowsFormsApplication3
 
             if (完了後ファイル開く == true)
             {
-                System.Diagnostics.Process.Start(strPath);
+                sb.関連付けで開く(strPath);
             }
         }
         /// <summary>

@@ -235,6 +235,22 @@ namespace WindowsFormsApplication3
             return MessageBox.Show(msg, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
         }
 
+        /// <summary>
+        /// ファイル・フォルダを関連付けられたプログラムで開く。Mono の Process.Start(ファイル) は
+        /// Windows 以外では開けないため、そこでは xdg-open に渡す。
+        /// </summary>
+        public static void 関連付けで開く(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                System.Diagnostics.Process.Start(path);
+            }
+            else
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            }
+        }
+
         public static void 現在日時取得()
         {
             App.現在日時 = DateTime.Now.ToString();

@@ -2,7 +2,6 @@ namespace 管路内清掃工
 {
     using System;
     using System.ComponentModel;
-    using System.Diagnostics;
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
@@ -38,7 +37,7 @@ namespace 管路内清掃工
 
         private void btフォルダを開く_Click(object sender, EventArgs e)
         {
-            Process.Start(添付フォルダ);
+            sb.関連付けで開く(添付フォルダ);
         }
 
         private void bt閉じる_Click(object sender, EventArgs e)
