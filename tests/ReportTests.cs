@@ -15,7 +15,7 @@ namespace PipeCleaning.Tests
         /// Routes of several types, soil and mortar rows, anomaly rows and a common temporary
         /// cost, saved to a new project folder as Form保存選択 saves one.
         /// </summary>
-        internal static Form入力画面 SavedProject()
+        internal static Form入力画面 EnteredProject()
         {
             var form = OpenWindow();
             EnterRoute(form);
@@ -39,7 +39,12 @@ namespace PipeCleaning.Tests
             anomalies[1, 0].Value = "1";
             anomalies[2, 0].Value = "クラック";
             Find<Button>(form, "bt計算開始").PerformClick();
+            return form;
+        }
 
+        internal static Form入力画面 SavedProject()
+        {
+            var form = EnteredProject();
             Call(form, "入力値setInp");
             App.保存フォルダパス = Path.Combine(NewFolder(), "工事A");
             App.工事名 = "工事A";

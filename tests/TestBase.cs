@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -77,6 +79,38 @@ namespace PipeCleaning.Tests
             grid[5, 0].Value = "300";
             grid[6, 0].Value = "20";
             grid[8, 0].Value = "12.3";
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers the modal dialogs it opens: a message box with the
+        /// reply (its text is returned), a folder dialog with OK on the folder it starts in, and any
+        /// other dialog with the given answer.
+        /// </summary>
+        protected static List<string> Answering(Action action, DialogResult reply = DialogResult.OK, Action<Form> answer = null)
+        {
+            var messages = new List<string>();
+            var answered = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (!f.Modal || !f.Visible || !answered.Add(f)) continue;
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null)
+                    {
+                        messages.Add((string)text.GetValue(f));
+                        f.DialogResult = reply;
+                    }
+                    else if (f.GetType().Name == "DialogForm") f.DialogResult = DialogResult.OK;
+                    // Answered after the tick returns, so that the timer goes on answering the dialogs it opens.
+                    else f.BeginInvoke(answer, f);
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); }
+            return messages;
         }
 
         protected static object Call(object target, string method, params object[] args)
