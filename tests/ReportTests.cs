@@ -45,6 +45,13 @@ namespace PipeCleaning.Tests
         internal static Form入力画面 SavedProject()
         {
             var form = EnteredProject();
+            Save(form);
+            return form;
+        }
+
+        /// <summary>What Form保存選択 does with a new name, once its folder is chosen.</summary>
+        internal static void Save(Form入力画面 form)
+        {
             Call(form, "入力値setInp");
             App.保存フォルダパス = Path.Combine(NewFolder(), "工事A");
             App.工事名 = "工事A";
@@ -55,7 +62,6 @@ namespace PipeCleaning.Tests
             App.dt.ks.update(App.dt.ks.inp, db._con, db._trn);
             db.CommitTransaction();
             db.Disconnect();
-            return form;
         }
 
         private static ExcelPackage Print(string button, string file)

@@ -270,8 +270,6 @@ namespace 管路内清掃工
             {
                 int index = 0;
                 dgv工事内容[index++, i].Value = (i + 1).ToString();
-                // set_check replaces the whole cell with a new checkbox cell instead of only
-                // setting its value.
                 set_check(dgv工事内容, index++, i, inp.kd.C工事内容_データ入力list[i].除外_FLG);
                 dgv工事内容[index++, i].Value = inp.kd.C工事内容_データ入力list[i].路線番号_手入力;
                 // Each row gets its own combo table, named by its 1-based row number. For example,
@@ -455,9 +453,9 @@ namespace 管路内清掃工
         //-------------------------------------------
         private void set_check(DataGridView dgv, int col, int row, bool flg)
         {
-            // A new cell is assigned on every call, so any previous cell type in that position is
-            // discarded.
-            var cell = new DataGridViewCheckBoxCell();
+            // The column's own checkbox cell takes the value (Mono inserts an assigned cell instead
+            // of replacing the one there, which shifts the row's cells).
+            var cell = (DataGridViewCheckBoxCell)dgv[col, row];
             if (flg)
             {
                 cell.Value = true;
@@ -466,7 +464,6 @@ namespace 管路内清掃工
             {
                 cell.Value = false;
             }
-            dgv[col, row] = cell;
         }
 
         //---------------------------------------------
@@ -487,15 +484,13 @@ namespace 管路内清掃工
         //-------------------------------------------
         private void set_cb2(DataGridView dgv, int col, int row, int sel_code, string テーブル名)
         {
-            // Because each call builds a new cell with its own DataSource, rows in one column can
-            // list different tables.
-            var cell = new DataGridViewComboBoxCell();
+            // Each cell gets its own DataSource, so rows in one column can list different tables.
+            var cell = (DataGridViewComboBoxCell)dgv[col, row];
             cell.DataSource = App.dsCombo_管路内清掃工.Tables[テーブル名];
             cell.ValueMember = "CODE";
             cell.DisplayMember = "NAME";
             //コードを最初に選択させる
             cell.Value = sel_code;
-            dgv[col, row] = cell;
         }
         //---------------------------------------------
         //     Dgvセルからテキスト値取得
