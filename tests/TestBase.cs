@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using WindowsFormsApplication3;
@@ -18,6 +19,24 @@ namespace PipeCleaning.Tests
     /// </summary>
     public abstract class TestBase
     {
+        [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// Waits until the X server takes a connection: Windows Forms opens the display once per
+        /// process, and a failure then stays for every test.
+        /// </summary>
+        static TestBase()
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                if (display != IntPtr.Zero) { XCloseDisplay(display); return; }
+                Console.Error.WriteLine("waiting for the X display " + Environment.GetEnvironmentVariable("DISPLAY"));
+                System.Threading.Thread.Sleep(200);
+            }
+        }
+
         protected TestBase()
         {
             App.start();
