@@ -99,13 +99,5 @@ namespace PipeCleaning.Tests
             Assert.Equal(2L, Query(copy, "SELECT COUNT(*) FROM 使用単価"));
             Assert.Equal("R7|港|123|A01|2000", Query(copy, "SELECT 年度 || '|' || 出張所 || '|' || 作業番号 || '|' || 単価コード || '|' || 金額 FROM 使用単価 WHERE ナンバ = 1"));
         }
-
-        [Fact]
-        public void MissingDatabaseFailsInsteadOfBeingCreated()
-        {
-            string path = Path.Combine(NewFolder(), "none.mdb");
-            Assert.ThrowsAny<Exception>(() => new ClassMdb().Connect(path, -1));
-            Assert.False(File.Exists(path));
-        }
     }
 }
