@@ -66,8 +66,7 @@ namespace PipeCleaning.Tests
 
         private static ExcelPackage Print(string button, string file)
         {
-            SavedProject();
-            Find<Button>(Application.OpenForms[Application.OpenForms.Count - 1], button).PerformClick();
+            Find<Button>(SavedProject(), button).PerformClick();
             var path = new FileInfo(App.保存フォルダパス + "/" + file.TrimStart('\\'));
             Assert.True(path.Exists, file);
             return new ExcelPackage(path);
