@@ -53,6 +53,21 @@ namespace PipeCleaning.Tests
         }
 
         [Fact]
+        public void RegisteredNameAfterAFailedCallShowsNoOldError()
+        {
+            string copy = Path.Combine(NewFolder(), "DB_呼出データ.mdb");
+            File.Copy(App.m_Table_Def_呼出.Replace('\\', '/'), copy);
+            App.m_Table_Def_呼出 = copy;
+            Query(copy, "UPDATE DBF3_お客様サービス課長 SET お客様サービス課長 = '中部 一郎' WHERE CODE = 0");
+            var form = OpenWindow();
+            Assert.Equal(new[] { "出張所を選択してください。" }, Answering(() => Find<Button>(form, "btお客様サービス課長呼出").PerformClick()));
+            Find<ComboBox>(form, "cb出張所").SelectedValue = 1;
+            var registration = (ToolStripMenuItem)form.MainMenuStrip.Items[1];
+            Assert.Empty(Answering(() => registration.DropDownItems[0].PerformClick(), DialogResult.OK, dialog => Find<Button>(dialog, "btOK").PerformClick()));
+            Assert.Equal("中部 一郎", Find<TextBox>(form, "txお客様サービス課長名").Text);
+        }
+
+        [Fact]
         public void ACalledNameChangeReachesTheDatabase()
         {
             string copy = Path.Combine(NewFolder(), "DB_呼出データ.mdb");

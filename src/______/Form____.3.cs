@@ -597,6 +597,7 @@ namespace 管路内清掃工
         {
             var inp = App.dt.ks.inp;
             App.呼出code = 呼出code;
+            App.ErrMessage = "";
             App.選択row = -1;
             // Form呼出登録 shows the list that is loaded here.
             if (呼出code == 1) App.dt.Read_sk();

@@ -541,7 +541,8 @@ namespace 管路内清掃工
 
         /// <summary>
         /// Sending F2 starts editing on a single click for text and combo box columns. Header
-        /// clicks, with a column index below 0, are ignored.
+        /// clicks, with a column index below 0, are ignored. Mono's SendKeys types F2 as 'q', so
+        /// there the grid begins the edit itself.
         /// </summary>
         private void dgv工事内容_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -550,11 +551,11 @@ namespace 管路内清掃工
             {
                 if (view.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)
                 {
-                    SendKeys.Send("{F2}");
+                    if (Type.GetType("Mono.Runtime") != null) view.BeginEdit(true); else SendKeys.Send("{F2}");
                 }
                 else if (view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
                 {
-                    SendKeys.Send("{F2}");
+                    if (Type.GetType("Mono.Runtime") != null) view.BeginEdit(true); else SendKeys.Send("{F2}");
                 }
             }
         }

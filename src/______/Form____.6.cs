@@ -524,11 +524,11 @@ namespace 管路内清掃工 {
                 if (dgv.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) {
                     // Sends F2 so a click puts the text or combo cell straight into edit mode.
                     // Clicks on a row header, where the column index is -1, are ignored.
-                    SendKeys.Send("{F2}");                  
+                    if (Type.GetType("Mono.Runtime") != null) dgv.BeginEdit(true); else SendKeys.Send("{F2}");
                 }
 
                 if (dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) {
-                    SendKeys.Send("{F2}");
+                    if (Type.GetType("Mono.Runtime") != null) dgv.BeginEdit(true); else SendKeys.Send("{F2}");
                 }
 
             }
