@@ -43,6 +43,7 @@ namespace PipeCleaning.Tests
             App.工事名 = "misettei未設定";
             App.保存フォルダパス = "";
             App.ds工事 = new System.Data.DataSet();
+            App.施工地域code = -1;
             App.dt = new WindowsFormsApplication3.ClassData();
             App.dt.Read(App.m_Table_Def);
             // setup() clears the input it read, as the window does on start.
