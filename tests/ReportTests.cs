@@ -38,6 +38,9 @@ namespace PipeCleaning.Tests
             var anomalies = Find<DataGridView>(form, "dgv異常個所状況報告書");
             anomalies[1, 0].Value = "1";
             anomalies[2, 0].Value = "クラック";
+            // The second anomaly comes after a gap, on the second page.
+            anomalies[1, 12].Value = "3";
+            anomalies[2, 12].Value = "木の根";
             Find<Button>(form, "bt計算開始").PerformClick();
             return form;
         }
@@ -124,8 +127,9 @@ namespace PipeCleaning.Tests
         {
             using (var pkg = Print("bt異常個所印刷", App.m_異常箇所報告書))
             {
-                Assert.Equal(6, pkg.Workbook.Worksheets.Count);
+                Assert.Equal(9, pkg.Workbook.Worksheets.Count);
                 Assert.Equal("クラック", Cell(pkg, "異常箇所状況内訳書3_1", 10, 6));
+                Assert.Equal("木の根", Cell(pkg, "異常箇所状況内訳書3_2", 14, 6));
             }
         }
 
@@ -144,6 +148,14 @@ namespace PipeCleaning.Tests
                 Assert.Equal(1, pkg.Workbook.Worksheets.Count);
                 Assert.Equal("A01-300-20-11", Cell(pkg, "内訳書1_1", 6, 33));
             }
+            // A disposal price that can't be found stops the report instead of taking the last price.
+            var form = SavedProject();
+            string prices = Path.Combine(NewFolder(), "data.mdb");
+            File.Copy(App.m_DB_単価.Replace('\\', '/'), prices);
+            Query(prices, "DELETE FROM T10_単価_土砂処分工");
+            App.m_DB_単価 = prices;
+            Assert.Equal(new[] { "入力値が不足しています。" }, Answering(() => Find<Button>(form, "bt完了届確認用").PerformClick()));
+            Assert.False(File.Exists(App.保存フォルダパス + "/" + App.m_内訳書確認用.TrimStart('\\')));
         }
 
         [Fact]

@@ -38,6 +38,18 @@ namespace PipeCleaning.Tests
             Assert.Equal("0.123787", detail[14, 0].Value);
             Assert.Equal("0.123787", detail[14, 1].Value);
             Assert.Equal("0.1", Find<TextBox>(form, "tx計算値_土砂").Text);
+
+            // A second route after a blank row counts in the totals.
+            var grid = Find<DataGridView>(form, "dgv工事内容");
+            for (int c = 2; c < 9; c++) grid[c, 2].Value = grid[c, 0].Value;
+            Find<Button>(form, "bt計算開始").PerformClick();
+            Assert.Equal("0.247574", detail[14, 3].Value);
+            Assert.Equal("0.2", Find<TextBox>(form, "tx計算値_土砂").Text);
+
+            // A calculation that fails on input the check lets through says so.
+            grid[3, 2].Value = 5;
+            grid[6, 2].Value = "1.5";
+            Assert.Equal(new[] { "入力値が不足しています。" }, Answering(() => Find<Button>(form, "bt計算開始").PerformClick()));
         }
 
         [Fact]
@@ -45,8 +57,13 @@ namespace PipeCleaning.Tests
         {
             var form = OpenWindow();
             EnterRoute(form);
-            Find<DataGridView>(form, "dgv工事内容")[5, 0].Value = "";
+            var grid = Find<DataGridView>(form, "dgv工事内容");
+            grid[5, 0].Value = "";
             Assert.Equal("\r\n路線1：管径がありません。", Call(form, "エラーチェック"));
+            // A route after a blank row is checked too.
+            grid[2, 2].Value = "3";
+            grid[8, 2].Value = "1";
+            Assert.Equal("\r\n路線1：管径がありません。\r\n路線3：管径がありません。", Call(form, "エラーチェック"));
             Find<TextBox>(form, "tx当初工期_着手_年").Text = "8";
             Find<TextBox>(form, "tx当初工期_着手_月").Text = "5";
             Assert.Equal("当初工期_着手 入力エラー：年度内の日付を入力して下さい。", Call(form, "エラーチェック"));

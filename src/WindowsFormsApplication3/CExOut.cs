@@ -417,14 +417,13 @@ namespace WindowsFormsApplication3
 
                     sheet表紙.Cells[38, 6].Value = inp.記事_モルタル_手入力;
 
+                    sheet表紙.Protection.SetPassword("dgn");
                     pkg.Workbook.Protection.LockStructure = true;
                     pkg.Workbook.Protection.SetPassword("dgn");
                     // Each pass saves the whole package to the same path. The second pass's save
                     // is the one that remains.
                     pkg.SaveAs(new FileInfo(strPath));
                     完了後ファイル開く = true;
-
-                    sheet表紙.Protection.SetPassword("dgn");
                 }
                 if (完了後ファイル開く == true)
                 {
@@ -1036,7 +1035,7 @@ namespace WindowsFormsApplication3
                         for (int m = 0; m < 11; m++)
                         {
                             // Only entries with a route number are written. Entries with a null or
-                            // empty route number keep their rows blank and are not counted.
+                            // empty route number keep their rows blank.
                             if (inp.ik.C異常個所list[(j - 1) * 11 + m].路線番号_手入力 != "" && inp.ik.C異常個所list[(j - 1) * 11 + m].路線番号_手入力 != null)
                             {
                                 // Each entry takes four rows, so entries land on rows 10, 14, 18
@@ -1046,15 +1045,14 @@ namespace WindowsFormsApplication3
                                 sheet異常箇所.Cells[10 + m * 4, 16].Value = inp.ik.C異常個所list[(j - 1) * 11 + m].管径_手入力;
                                 sheet異常箇所.Cells[10 + m * 4, 19].Value = inp.ik.C異常個所list[(j - 1) * 11 + m].異常部分延長_手入力;
 
-                                doubleC++;
+                                doubleC = (j - 1) * 11 + m + 1;
                             }
                         }
 
                     }
-                    // Pages are the count of written entries divided by 11, rounded up. For
-                    // example, 12 entries give 2 pages, and sheets _3 to _9 are deleted. The count
-                    // ignores where the entries sit, so an entry after gaps can land on a deleted
-                    // sheet.
+                    // Pages run up to the sheet of the last written entry: doubleC is its list
+                    // position plus one, divided by 11 and rounded up. For example, a last entry
+                    // at index 11 gives 2 pages, and sheets _3 to _9 are deleted.
                     int iPage = Convert.ToInt16(Math.Ceiling(doubleC / 11));
                     for (int i = iPage + 1; i < 10; i++)
                     {

@@ -630,10 +630,10 @@ namespace WindowsFormsApplication3
 
         /// <summary>
         /// Looks up the sludge cleaning unit price. The result goes to static App fields that the
-        /// caller must read before the next lookup overwrites them. The first returned row is used,
-        /// and without ORDER BY the database decides which row that is, so the table is expected to
-        /// yield one match. No match throws IndexOutOfRangeException at Rows[0]. An empty or
-        /// non-numeric rate, or a value above 32767, makes ToInt16 throw.
+        /// caller must read before the next lookup overwrites them. The rows are ordered so that
+        /// the first one is the lowest, narrowest band that matches. No match throws
+        /// IndexOutOfRangeException at Rows[0]. An empty or non-numeric rate, or a value above
+        /// 32767, makes ToInt16 throw.
         /// </summary>
         public void SELECT_SQL_T01(C管路内清掃工Inp inp, OleDbConnection _con, OleDbTransaction _trn, int row)
         {
@@ -659,6 +659,7 @@ namespace WindowsFormsApplication3
                 sql += " AND [土砂深堆積率下] <= " + System.Convert.ToInt16(inp.kd.C工事内容_データ入力list[row].土砂深堆積率_手入力) + "";
                 sql += " AND [土砂深堆積率上] >= " + System.Convert.ToInt16(inp.kd.C工事内容_データ入力list[row].堆積率2_手入力) + "";
             }
+            sql += " ORDER BY [土砂深堆積率上], [土砂深堆積率下] DESC";
 
             dt = CMdb.ExecuteSql_con_trn要(sql, -1, _con, _trn);
 

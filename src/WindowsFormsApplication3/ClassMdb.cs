@@ -64,18 +64,18 @@ namespace WindowsFormsApplication3
             // DataTableに結果を入れる
             try
             {
-                OleDbCommand cmd = new OleDbCommand(sql, _con, _trn);
-
-                if (tot > -1)
+                using (OleDbCommand cmd = new OleDbCommand(sql, _con, _trn))
                 {
-                    cmd.CommandTimeout = tot;
+                    if (tot > -1)
+                    {
+                        cmd.CommandTimeout = tot;
+                    }
+
+                    using (OleDbDataAdapter da = new OleDbDataAdapter(cmd))
+                    {
+                        da.Fill(ret);
+                    }
                 }
-
-                OleDbDataAdapter da = new OleDbDataAdapter(cmd);
-                da.Fill(ret);
-
-                da.Dispose();
-                cmd.Dispose();
             }
             catch (Exception e)
             {
@@ -94,18 +94,18 @@ namespace WindowsFormsApplication3
             // DataTableに結果を入れる
             try
             {
-                OleDbCommand cmd = new OleDbCommand(sql, con, trn);
-
-                if (tot > -1)
+                using (OleDbCommand cmd = new OleDbCommand(sql, con, trn))
                 {
-                    cmd.CommandTimeout = tot;
+                    if (tot > -1)
+                    {
+                        cmd.CommandTimeout = tot;
+                    }
+
+                    using (OleDbDataAdapter da = new OleDbDataAdapter(cmd))
+                    {
+                        da.Fill(ret);
+                    }
                 }
-
-                OleDbDataAdapter da = new OleDbDataAdapter(cmd);
-                da.Fill(ret);
-
-                da.Dispose();
-                cmd.Dispose();
             }
             catch (Exception e)
             {
@@ -182,9 +182,10 @@ namespace WindowsFormsApplication3
             try
             {
 
-                OleDbCommand cmd = new OleDbCommand(sql, _con, _trn);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
+                using (OleDbCommand cmd = new OleDbCommand(sql, _con, _trn))
+                {
+                    cmd.ExecuteNonQuery();
+                }
 
             }
             catch (Exception e)
@@ -200,9 +201,10 @@ namespace WindowsFormsApplication3
             try
             {
 
-                OleDbCommand cmd = new OleDbCommand(sql, con, trn);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
+                using (OleDbCommand cmd = new OleDbCommand(sql, con, trn))
+                {
+                    cmd.ExecuteNonQuery();
+                }
 
             }
             catch (Exception e)
@@ -218,12 +220,13 @@ namespace WindowsFormsApplication3
             long devId = 0;
             try
             {
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, _con, _trn);
-                cmd.ExecuteNonQuery();
-                cmd.CommandText = "SELECT @@Identity";
-                int dd = (int)cmd.ExecuteScalar();
-                cmd.Dispose();
-                devId = Convert.ToInt64(dd);
+                using (System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, _con, _trn))
+                {
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "SELECT @@Identity";
+                    int dd = (int)cmd.ExecuteScalar();
+                    devId = Convert.ToInt64(dd);
+                }
             }
             catch (System.Exception e)
             {
@@ -234,7 +237,14 @@ namespace WindowsFormsApplication3
 
         ~ClassMdb()
         {
-            Disconnect();
+            try
+            {
+                Disconnect();
+            }
+            catch (Exception)
+            {
+                // An error on the finalizer thread would end the program.
+            }
         }
     }
 }

@@ -348,7 +348,7 @@ namespace WindowsFormsApplication3
                 return (int)(decimal)r[columnTitle];
             }
 
-            return (int)r[columnTitle];
+            return Convert.ToInt32(r[columnTitle]);
         }
 
         public static string GetS(DataGridViewCell s)

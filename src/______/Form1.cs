@@ -218,7 +218,7 @@ namespace 管路内清掃工
         {
             var col = new DataGridViewCheckBoxColumn();
             col.Name = 列名;
-            col.Name = "NAME";
+            col.HeaderText = 列見出し;
             dgv.Columns.Add(col);
         }
 

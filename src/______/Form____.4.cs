@@ -184,10 +184,11 @@ namespace 管路内清掃工
             double 土砂量 = 0, モルタル量1 = 0, モルタル量2 = 0, コンクリート量1 = 0, コンクリート量2 = 0, 管フサ量1 = 0, 管フサ量2 = 0;
             C管路内清掃工Inp inp = App.dt.ks.inp;
 
-            // The scan stops at the first detail row whose route number is empty. This relies on
-            // 計算詳細 filling the detail rows from the top without gaps, which holds because
-            // 計算詳細inp設定 writes to the same row index as the input row.
-            for (int row = 0; inp.ks.C工事内容_計算詳細list[row].路線番号_手入力 != ""; row++) {
+            // Every detail row up to the last input row is read, and rows whose route number is
+            // empty are skipped. 計算詳細inp設定 writes to the same row index as the input row, so a
+            // blank input row leaves a gap with later routes below it.
+            for (int row = 0; row < 99; row++) {
+                if (inp.ks.C工事内容_計算詳細list[row].路線番号_手入力 == "") continue;
                 if (inp.ks.C工事内容_計算詳細list[row].V1 != "") {
                     switch (inp.kd.C工事内容_データ入力list[row].タイプ_code) {
                      case 1:    //清掃工
@@ -552,9 +553,10 @@ namespace 管路内清掃工
         private void 計算詳細inp合計行設定(int 計算詳細合計値_row) {
             C管路内清掃工Inp inp = App.dt.ks.inp;
             double A1=0.0, A2=0.0, V1=0.0, V2=0.0, etc=0.0;
-            // The totals sum every filled detail row up to the first empty route number, and stop
-            // after row 98 to match the row limit used in 計算詳細.
-            for (int row = 0; inp.ks.C工事内容_計算詳細list[row].路線番号_手入力 != ""; row++) {
+            // The totals sum every detail row above the total row; rows left blank hold empty
+            // strings and add nothing. The scan stops after row 98 to match the row limit used in
+            // 計算詳細.
+            for (int row = 0; row < 計算詳細合計値_row; row++) {
                 if (inp.ks.C工事内容_計算詳細list[row].A1 != "") {
                     A1 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].A1.ToString());
                 }
@@ -618,7 +620,7 @@ namespace 管路内清掃工
             }
             
             //--  管径、数量
-            int 路線最大行 = 路線番号最大番号取得();
+            int 路線最大行 = dgv工事内容.Rows.Count;
             for ( int row= 0 ; row < 路線最大行 ; row++	) {
                 // Excluded rows and rows without a route number are not validated. Errors from all
                 // other rows are collected, each on its own line.

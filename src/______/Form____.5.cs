@@ -117,7 +117,7 @@ namespace 管路内清掃工
         /// Nothing is computed while any input error remains. The order matters: form values go
         /// into inp first, the detail is computed from them, the results are written back to the
         /// form, and the disposal step runs last on those values. Any exception ends the sequence
-        /// without a message.
+        /// with an error message.
         /// </summary>
         private void bt計算開始_Click(object sender, EventArgs e)
         {
@@ -137,6 +137,8 @@ namespace 管路内清掃工
                 }
                 catch (Exception)
                 {
+                    App.ErrMessage = "入力値が不足しています。";
+                    MessageBox.Show(App.ErrMessage, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
@@ -818,10 +820,10 @@ namespace 管路内清掃工
         }
 
         /// <summary>
-        /// Writes the current inp into the unit price database inside a transaction, rolled back if
-        /// any step throws. The two project databases are then copied into the attachment folder
-        /// under .png names, after removing any earlier copies, because File.Copy does not
-        /// overwrite.
+        /// Writes the current inp into the unit price database inside a transaction. If any step
+        /// throws, it is rolled back and the error is passed on, so nothing is copied. The two
+        /// project databases are then copied into the attachment folder under .png names, after
+        /// removing any earlier copies, because File.Copy does not overwrite.
         /// </summary>
         private void 添付単価データ()
         {
@@ -844,6 +846,7 @@ namespace 管路内清掃工
                 catch (Exception)
                 {
                     mdb.RollbackTransaction();
+                    throw;
                 }
                 finally
                 {

@@ -23,8 +23,9 @@ namespace 管路内清掃工
 
         private void bt新規データ保存_Click(object sender, EventArgs e)
         {
-            // An empty name stops here before any folder dialog or database work starts.
-            if(this.txフォルダ名.Text == "")
+            // An empty name, or the prompt left in the box, stops here before any folder dialog or
+            // database work starts.
+            if(this.txフォルダ名.Text == "" || this.txフォルダ名.Text == "フォルダ名を入力して下さい。")
             {
                 sb.MsgStop("作成するフォルダ名を入力して下さい。", "エラー");
                 return;

@@ -280,6 +280,8 @@ namespace 管路内清掃工
             {
                 f変更.ShowDialog();
             }
+            f処理_変更.Dispose();
+            f変更.Dispose();
 
             // The grid is refilled after the dialog so that edits show at once.
             InpSet入力値();

@@ -154,7 +154,7 @@ namespace 管路内清掃工
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
                 finally
                 {
@@ -214,7 +214,7 @@ namespace 管路内清掃工
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
                 finally
                 {
@@ -316,7 +316,7 @@ namespace 管路内清掃工
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
                 finally
                 {
@@ -370,7 +370,7 @@ namespace 管路内清掃工
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
                 finally
                 {
@@ -437,6 +437,7 @@ namespace 管路内清掃工
                     mdb.RollbackTransaction();
                     App.ErrMessage = "DB更新でエラーが発生しました。";
                     MessageBox.Show(App.ErrMessage, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
                 finally
                 {
@@ -492,6 +493,7 @@ namespace 管路内清掃工
                     mdb.RollbackTransaction();
                     App.ErrMessage = "DB更新でエラーが発生しました。";
                     MessageBox.Show(App.ErrMessage, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
                 finally
                 {
