@@ -114,8 +114,8 @@ namespace 管路内清掃工
             C管路内清掃工Inp inp = App.dt.ks.inp;
 
             // Every detail row is blanked first. Rows that were removed from the input therefore
-            // leave no stale values behind, and the empty route number marks the end for the
-            // scanning loops.
+            // leave no stale values behind, and the scanning loops skip rows with an empty route
+            // number.
             計算詳細inp初期化();
 
             for ( row = 0 ; row < 100 ; row++ ) {
