@@ -340,9 +340,6 @@ namespace 管路内清掃工
         //計算詳細
         private void SetDgv計算詳細()
         {
-            DataGridViewCellStyle ALIGN_Right = new DataGridViewCellStyle();
-            ALIGN_Right.Alignment = DataGridViewContentAlignment.MiddleRight;
-
             int iCol = 0;
             dgv計算詳細.RowHeadersWidth = 10;
 
@@ -457,9 +454,6 @@ namespace 管路内清掃工
         //異常個所状況報告書DGV
         private void SetDgv異常個所状況報告書()
         {
-            DataGridViewCellStyle ALIGN_Right = new DataGridViewCellStyle();
-            ALIGN_Right.Alignment = DataGridViewContentAlignment.MiddleRight;
-
             int iCol = 0;
             dgv異常個所状況報告書.RowHeadersWidth = 10;
 
@@ -582,7 +576,6 @@ namespace 管路内清掃工
         //新規作成
         private void bt新規作成_Click(object sender, EventArgs e)
         {
-            Form入力画面 Form入力画面 = new Form入力画面();
             C管路内清掃工Inp INP = App.dt.ks.inp;
 
             // Answering No sets App.OK to false and leaves the current inputs untouched.

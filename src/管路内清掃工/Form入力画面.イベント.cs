@@ -14,30 +14,30 @@ namespace 管路内清掃工
         /// </summary>
         private string 堆積率エラー(string 堆積率1, string 堆積率2, int タイプcode, string 路線番号)
         {
-            string str = "";
-            int result = 0;
-            int num2 = 0;
+            string rtn = "";
+            int 率1 = 0;
+            int 率2 = 0;
             // Types 1 to 4 need rate 1 as a whole number. A blank or non-integer value gives the
-            // same message, and result stays 0.
+            // same message, and 率1 stays 0.
             if (((タイプcode == 1) || (タイプcode == 2)) || ((タイプcode == 3) || (タイプcode == 4)))
             {
                 if (堆積率1 == "")
                 {
-                    str = str + "路線" + 路線番号 + "：土砂深堆積率1がありません。";
+                    rtn = rtn + "路線" + 路線番号 + "：土砂深堆積率1がありません。";
                 }
-                else if (!int.TryParse(堆積率1, out result))
+                else if (!int.TryParse(堆積率1, out 率1))
                 {
-                    str = str + "路線" + 路線番号 + "：土砂深堆積率1がありません。";
+                    rtn = rtn + "路線" + 路線番号 + "：土砂深堆積率1がありません。";
                 }
             }
             // Type 1 needs rate 1 to be a multiple of 10 no higher than 50 (10, 20 … 50), or no
-            // unit price row matches. A result of 0 skips this, so a blank or bad rate 1 is
+            // unit price row matches. A rate 1 of 0 skips this, so a blank or bad rate 1 is
             // reported only once, above.
-            if ((タイプcode == 1) && (result != 0))
+            if ((タイプcode == 1) && (率1 != 0))
             {
-                if ((result > 50) || ((result % 10) != 0))
+                if ((率1 > 50) || ((率1 % 10) != 0))
                 {
-                    str = str + "路線" + 路線番号 + "：単価が取得できません。";
+                    rtn = rtn + "路線" + 路線番号 + "：単価が取得できません。";
                 }
             }
             // Rate 2 is checked only when it is entered. With rate 2 blank, types 2 to 4 pass on
@@ -46,53 +46,53 @@ namespace 管路内清掃工
             {
                 if ((堆積率2 != "") && (堆積率2 != null))
                 {
-                    // Parsed again because for types 2 to 4 a failed parse above leaves result at
+                    // Parsed again because for types 2 to 4 a failed parse above leaves 率1 at
                     // 0, which is then treated as the band 0 to 10 or 0 to 30.
-                    int.TryParse(堆積率1, out result);
-                    int.TryParse(堆積率2, out num2);
-                    int num3 = 0;
-                    int num4 = 0;
+                    int.TryParse(堆積率1, out 率1);
+                    int.TryParse(堆積率2, out 率2);
+                    int 下限 = 0;
+                    int 上限 = 0;
                     // Types 2 and 3 use 10-point bands that hold rate 1.
                     if ((タイプcode == 2) || (タイプcode == 3))
                     {
                         // A rate on a band edge opens the band upward: 30 gives 30 to 40.
-                        if ((result % 10) == 0)
+                        if ((率1 % 10) == 0)
                         {
-                            num3 = result;
-                            num4 = result + 10;
+                            下限 = 率1;
+                            上限 = 率1 + 10;
                         }
                         else
                         {
                             // Otherwise the band runs between the tens on either side: 23 gives
                             // ceil(2.3) = 3, so 20 to 30.
-                            num3 = Convert.ToInt32(Math.Ceiling(result / 10.0) - 1.0) * 10;
-                            num4 = Convert.ToInt32(Math.Ceiling(result / 10.0)) * 10;
+                            下限 = Convert.ToInt32(Math.Ceiling(率1 / 10.0) - 1.0) * 10;
+                            上限 = Convert.ToInt32(Math.Ceiling(率1 / 10.0)) * 10;
                         }
                     }
-                    else if (result < 30)
+                    else if (率1 < 30)
                     {
-                        num3 = 0;
-                        num4 = 30;
+                        下限 = 0;
+                        上限 = 30;
                     }
-                    else if (result < 60)
+                    else if (率1 < 60)
                     {
-                        num3 = 30;
-                        num4 = 60;
+                        下限 = 30;
+                        上限 = 60;
                     }
                     else
                     {
-                        num3 = 60;
-                        num4 = 100;
+                        下限 = 60;
+                        上限 = 100;
                     }
                     // Rate 2 must be at least rate 1 and inside the band. For example, rate 1 of
                     // 23 with rate 2 of 35 fails because 35 is above 30.
-                    if (((result > num2) || (num2 < num3)) || (num2 > num4))
+                    if (((率1 > 率2) || (率2 < 下限)) || (率2 > 上限))
                     {
-                        str = str + "路線" + 路線番号 + "：単価が取得できません。";
+                        rtn = rtn + "路線" + 路線番号 + "：単価が取得できません。";
                     }
                 }
             }
-            return str;
+            return rtn;
         }
 
         /// <summary>
@@ -121,10 +121,10 @@ namespace 管路内清掃工
         /// </summary>
         private void bt計算開始_Click(object sender, EventArgs e)
         {
-            string str = "";
-            if ((str = this.エラーチェック()) != "")
+            string err = "";
+            if ((err = this.エラーチェック()) != "")
             {
-                MessageBox.Show("入力エラー = " + str, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("入力エラー = " + err, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
@@ -160,7 +160,6 @@ namespace 管路内清掃工
         /// </summary>
         private void 処分工地域判別()
         {
-            C管路内清掃工Inp inp = App.dt.ks.inp;
             switch (Convert.ToInt32(this.cb出張所.SelectedValue))
             {
                 case 1:
@@ -383,10 +382,10 @@ namespace 管路内清掃工
 
         private void bt完了届内訳書印刷_Click(object sender, EventArgs e)
         {
-            string str = "";
-            if ((str = this.エラーチェック()) != "")
+            string err = "";
+            if ((err = this.エラーチェック()) != "")
             {
-                MessageBox.Show("入力エラー = " + str, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("入力エラー = " + err, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
@@ -411,10 +410,10 @@ namespace 管路内清掃工
         /// </summary>
         private void bt完了届確認用_Click(object sender, EventArgs e)
         {
-            string str = "";
-            if ((str = this.エラーチェック()) != "")
+            string err = "";
+            if ((err = this.エラーチェック()) != "")
             {
-                MessageBox.Show("入力エラー = " + str, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("入力エラー = " + err, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
@@ -439,10 +438,10 @@ namespace 管路内清掃工
         /// </summary>
         private void bt土砂量計算書印刷_Click(object sender, EventArgs e)
         {
-            string str = "";
-            if ((str = this.エラーチェック()) != "")
+            string err = "";
+            if ((err = this.エラーチェック()) != "")
             {
-                MessageBox.Show("入力エラー = " + str, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("入力エラー = " + err, "入力エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
@@ -519,26 +518,26 @@ namespace 管路内清掃工
             {
                 this.dgv工事内容[columnIndex, rowIndex].Value = "";
             }
-            string str2 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
-            int num3 = this.路線番号最大番号取得();
-            for (int i = 0; i < num3; i++)
+            string 値 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
-                this.dgv工事内容[columnIndex, i].Value = str2;
+                this.dgv工事内容[columnIndex, i].Value = 値;
             }
         }
 
         /// <summary>
-        /// Counts filled rows from the top, stopping at the first row whose column 2 is empty or
-        /// null. Routes below a gap are not counted, so bulk fills never reach them.
+        /// Counts filled rows from the top, stopping at the first empty or null route number.
+        /// Routes below a gap are not counted, so bulk fills never reach them.
         /// </summary>
         private int 路線番号最大番号取得()
         {
-            int num = 0;
-            for (int i = 0; (this.dgv工事内容[2, i].Value != "") && (this.dgv工事内容[2, i].Value != null); i++)
+            int 最大番号 = 0;
+            for (int i = 0; (this.dgv工事内容[(int)col.路線番号, i].Value != "") && (this.dgv工事内容[(int)col.路線番号, i].Value != null); i++)
             {
-                num = i + 1;
+                最大番号 = i + 1;
             }
-            return num;
+            return 最大番号;
         }
 
         /// <summary>
@@ -590,13 +589,13 @@ namespace 管路内清掃工
             {
                 this.dgv工事内容[columnIndex, rowIndex].Value = "";
             }
-            string str2 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
-            int num3 = this.路線番号最大番号取得();
-            for (int i = 0; i < num3; i++)
+            string 値 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
                 if ((this.dgv工事内容[columnIndex, i].Value == "") || (this.dgv工事内容[columnIndex, i].Value == null))
                 {
-                    this.dgv工事内容[columnIndex, i].Value = str2;
+                    this.dgv工事内容[columnIndex, i].Value = 値;
                 }
             }
         }
@@ -609,11 +608,11 @@ namespace 管路内清掃工
             {
                 this.dgv工事内容[columnIndex, rowIndex].Value = "";
             }
-            string str2 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
-            int num3 = this.路線番号最大番号取得();
-            for (int i = 0; i < num3; i++)
+            string 値 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
-                this.dgv工事内容[columnIndex, i].Value = str2;
+                this.dgv工事内容[columnIndex, i].Value = 値;
             }
         }
 
@@ -625,13 +624,13 @@ namespace 管路内清掃工
             {
                 this.dgv工事内容[columnIndex, rowIndex].Value = "";
             }
-            string str2 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
-            int num3 = this.路線番号最大番号取得();
-            for (int i = 0; i < num3; i++)
+            string 値 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
                 if ((this.dgv工事内容[columnIndex, i].Value == "") || (this.dgv工事内容[columnIndex, i].Value == null))
                 {
-                    this.dgv工事内容[columnIndex, i].Value = str2;
+                    this.dgv工事内容[columnIndex, i].Value = 値;
                 }
             }
         }
@@ -644,11 +643,11 @@ namespace 管路内清掃工
             {
                 this.dgv工事内容[columnIndex, rowIndex].Value = "";
             }
-            string str2 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
-            int num3 = this.路線番号最大番号取得();
-            for (int i = 0; i < num3; i++)
+            string 値 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
-                this.dgv工事内容[columnIndex, i].Value = str2;
+                this.dgv工事内容[columnIndex, i].Value = 値;
             }
         }
 
@@ -660,13 +659,13 @@ namespace 管路内清掃工
             {
                 this.dgv工事内容[columnIndex, rowIndex].Value = "";
             }
-            string str2 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
-            int num3 = this.路線番号最大番号取得();
-            for (int i = 0; i < num3; i++)
+            string 値 = this.dgv工事内容[columnIndex, rowIndex].Value.ToString();
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
                 if ((this.dgv工事内容[columnIndex, i].Value == "") || (this.dgv工事内容[columnIndex, i].Value == null))
                 {
-                    this.dgv工事内容[columnIndex, i].Value = str2;
+                    this.dgv工事内容[columnIndex, i].Value = 値;
                 }
             }
         }
@@ -678,8 +677,8 @@ namespace 管路内清掃工
         private void 全てデフォルトにするToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int columnIndex = this.dgv工事内容.CurrentCell.ColumnIndex;
-            int num2 = this.路線番号最大番号取得();
-            for (int i = 0; i < num2; i++)
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
                 this.dgv工事内容[columnIndex, i].Value = 0;
             }
@@ -688,8 +687,8 @@ namespace 管路内清掃工
         private void 全て昼にするToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int columnIndex = this.dgv工事内容.CurrentCell.ColumnIndex;
-            int num2 = this.路線番号最大番号取得();
-            for (int i = 0; i < num2; i++)
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
                 this.dgv工事内容[columnIndex, i].Value = 1;
             }
@@ -698,8 +697,8 @@ namespace 管路内清掃工
         private void 全て夜にするToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int columnIndex = this.dgv工事内容.CurrentCell.ColumnIndex;
-            int num2 = this.路線番号最大番号取得();
-            for (int i = 0; i < num2; i++)
+            int 路線数 = this.路線番号最大番号取得();
+            for (int i = 0; i < 路線数; i++)
             {
                 this.dgv工事内容[columnIndex, i].Value = 2;
             }
@@ -785,7 +784,7 @@ namespace 管路内清掃工
                 App.合計_共通仮設費 += Math.Floor(Convert.ToDouble(App.dt.ks.ku.C完了届list[j].金額_手入力));
                 App.消費税抜 += Math.Floor(Convert.ToDouble(App.dt.ks.ku.C完了届list[j].金額_手入力));
             }
-            App.消費税 = Math.Floor(Convert.ToDouble(App.消費税抜) / 10.0);
+            App.消費税 = Math.Floor(App.消費税抜 / 10.0);
             App.合計 = App.消費税抜 + App.消費税;
         }
 
@@ -796,26 +795,25 @@ namespace 管路内清掃工
         private void 送信履歴作成(int 判定)
         {
             string path = App.保存フォルダパス + @"\送信履歴.txt";
-            string str2 = "";
+            string 履歴 = "";
             if (判定 == 1)
             {
-                str2 = Convert.ToString(DateTime.Now) + "成功";
+                履歴 = Convert.ToString(DateTime.Now) + "成功";
             }
             else
             {
-                str2 = Convert.ToString(DateTime.Now) + "失敗";
+                履歴 = Convert.ToString(DateTime.Now) + "失敗";
             }
             if (!System.IO.File.Exists(path))
             {
-                Encoding encoding = Encoding.UTF8;
-                using (System.IO.StreamWriter writer = new System.IO.StreamWriter(path, false, encoding))
+                using (System.IO.StreamWriter writer = new System.IO.StreamWriter(path, false, Encoding.UTF8))
                 {
-                    writer.WriteLine("[メール送信履歴]\r\n" + str2);
+                    writer.WriteLine("[メール送信履歴]\r\n" + 履歴);
                 }
             }
             else
             {
-                System.IO.File.AppendAllText(path, str2 + "\r\n", Encoding.UTF8);
+                System.IO.File.AppendAllText(path, 履歴 + "\r\n", Encoding.UTF8);
             }
         }
 
@@ -827,18 +825,13 @@ namespace 管路内清掃工
         /// </summary>
         private void 添付単価データ()
         {
-            string fileName = "DB_管路内清掃工使用単価.mdb";
-            string destFileName = App.m_currentDir + @"\Def\" + fileName;
-            Convert.ToString(DateTime.Now);
-            new System.IO.FileInfo(destFileName);
             this.年度設定();
             try
             {
                 ClassMdb mdb = new ClassMdb();
-                string databaseFilePath = App.m_DB_使用単価;
                 try
                 {
-                    mdb.Connect(databaseFilePath, -1);
+                    mdb.Connect(App.m_DB_使用単価, -1);
                     mdb.BeginTransaction();
                     App.dt.ks.insert(App.dt.ks.inp, mdb._con, mdb._trn);
                     mdb.CommitTransaction();
@@ -856,17 +849,17 @@ namespace 管路内清掃工
             catch (System.IO.IOException)
             {
             }
-            string str3 = App.保存フォルダパス + @"\添付ファイル";
-            if (System.IO.File.Exists(str3 + @"\DB_管路内清掃工.png"))
+            string 添付フォルダ = App.保存フォルダパス + @"\添付ファイル";
+            if (System.IO.File.Exists(添付フォルダ + @"\DB_管路内清掃工.png"))
             {
-                System.IO.File.Delete(str3 + @"\DB_管路内清掃工.png");
+                System.IO.File.Delete(添付フォルダ + @"\DB_管路内清掃工.png");
             }
-            System.IO.File.Copy(App.保存フォルダパス + @"\DB_管路内清掃工.mdb", str3 + @"\DB_管路内清掃工.png");
-            if (System.IO.File.Exists(str3 + @"\DB_管路内清掃工使用単価.png"))
+            System.IO.File.Copy(App.保存フォルダパス + @"\DB_管路内清掃工.mdb", 添付フォルダ + @"\DB_管路内清掃工.png");
+            if (System.IO.File.Exists(添付フォルダ + @"\DB_管路内清掃工使用単価.png"))
             {
-                System.IO.File.Delete(str3 + @"\DB_管路内清掃工使用単価.png");
+                System.IO.File.Delete(添付フォルダ + @"\DB_管路内清掃工使用単価.png");
             }
-            System.IO.File.Copy(App.保存フォルダパス + @"\DB_管路内清掃工使用単価.mdb", str3 + @"\DB_管路内清掃工使用単価.png");
+            System.IO.File.Copy(App.保存フォルダパス + @"\DB_管路内清掃工使用単価.mdb", 添付フォルダ + @"\DB_管路内清掃工使用単価.png");
         }
 
         /// <summary>
@@ -890,25 +883,20 @@ namespace 管路内清掃工
         /// </summary>
         public string 年度設定()
         {
-            string str = "";
             C管路内清掃工Inp inp = App.dt.ks.inp;
             if ((inp.変更工期_着手_年_手入力 != "") && (inp.変更工期_着手_年_手入力 != null))
             {
                 if (Convert.ToInt16(inp.変更工期_着手_月_手入力) <= 3)
                 {
-                    str = "R" + Convert.ToString(Convert.ToInt16(inp.変更工期_着手_年_手入力) - 1);
-                    return str;
+                    return "R" + Convert.ToString(Convert.ToInt16(inp.変更工期_着手_年_手入力) - 1);
                 }
-                str = "R" + inp.変更工期_着手_年_手入力;
-                return str;
+                return "R" + inp.変更工期_着手_年_手入力;
             }
             if (Convert.ToInt16(inp.当初工期_着手_月_手入力) <= 3)
             {
-                str = "R" + Convert.ToString(Convert.ToInt16(inp.当初工期_着手_年_手入力) - 1);
-                return str;
+                return "R" + Convert.ToString(Convert.ToInt16(inp.当初工期_着手_年_手入力) - 1);
             }
-            str = "R" + inp.当初工期_着手_年_手入力;
-            return str;
+            return "R" + inp.当初工期_着手_年_手入力;
         }
 
         /// <summary>
@@ -918,56 +906,56 @@ namespace 管路内清掃工
         /// </summary>
         private void 工事内容(int n工事内容)
         {
-            string str = "";
+            string 内容 = "";
             switch (n工事内容)
             {
                 case 1:
-                    str = "土砂";
+                    内容 = "土砂";
                     break;
 
                 case 2:
-                    str = "モルタル";
+                    内容 = "モルタル";
                     break;
 
                 case 3:
-                    str = "コンクリート";
+                    内容 = "コンクリート";
                     break;
 
                 case 4:
-                    str = "ふさ";
+                    内容 = "ふさ";
                     break;
 
                 case 5:
-                    str = "土砂・伏越";
+                    内容 = "土砂・伏越";
                     break;
 
                 case 6:
-                    str = "人孔人力";
+                    内容 = "人孔人力";
                     break;
 
                 case 7:
-                    str = "洗浄工";
+                    内容 = "洗浄工";
                     break;
 
                 case 8:
-                    str = "フサ・伏越";
+                    内容 = "フサ・伏越";
                     break;
             }
             if (App.工事内容1 == "")
             {
-                App.工事内容1 = str;
+                App.工事内容1 = 内容;
             }
             else if (App.工事内容2 == "")
             {
-                App.工事内容2 = str;
+                App.工事内容2 = 内容;
             }
             else if (App.工事内容1.Length < App.工事内容2.Length)
             {
-                App.工事内容1 = App.工事内容1 + "," + str;
+                App.工事内容1 = App.工事内容1 + "," + 内容;
             }
             else
             {
-                App.工事内容2 = App.工事内容2 + "," + str;
+                App.工事内容2 = App.工事内容2 + "," + 内容;
             }
         }
     }

@@ -55,7 +55,7 @@ namespace 管路内清掃工 {
                 for (int i = 0; i < (6 - inp.管掃_手入力.Length); i++) {
                     s作成ファイル名 += "0";
                 }
-                s作成ファイル名 += inp.管掃_手入力.ToString() + "K.txt";
+                s作成ファイル名 += inp.管掃_手入力 + "K.txt";
 
                 s作成パス = App.保存フォルダパス + @"\添付ファイル";
 
@@ -379,7 +379,7 @@ namespace 管路内清掃工 {
             }
             // This uses the same name as the K file but with a "T" suffix, so both attachments for
             // one job sit side by side in the same folder.
-            s作成ファイル名 += inp.管掃_手入力.ToString() + "T.txt";
+            s作成ファイル名 += inp.管掃_手入力 + "T.txt";
 
             s作成パス = App.保存フォルダパス + @"\添付ファイル";
             s作成パス全体 = s作成パス + @"\" + s作成ファイル名;
@@ -427,8 +427,8 @@ namespace 管路内清掃工 {
                 C完了届 obj = App.dt.ks.ku.C完了届list[iRow];
                 // 施工区分_手入力 is read as two codes: the first character is the unit-price class and
                 // the third is the work class. A value shorter than three characters throws here.
-                string s単価区分1 = obj.施工区分_手入力.ToString().Substring(0, 1);
-                string s施工区分1 = obj.施工区分_手入力.ToString().Substring(2, 1);
+                string s単価区分1 = obj.施工区分_手入力.Substring(0, 1);
+                string s施工区分1 = obj.施工区分_手入力.Substring(2, 1);
 
                 sData += obj.単価番号_手入力
                       + "\t" + obj.単位_手入力
@@ -465,8 +465,8 @@ namespace 管路内清掃工 {
 
                 C完了届 obj = App.dt.ks.ku.C完了届list[i];
 
-                string s単価区分2 = obj.施工区分_手入力.ToString().Substring(0, 1);
-                string s施工区分2 = obj.施工区分_手入力.ToString().Substring(2, 1);
+                string s単価区分2 = obj.施工区分_手入力.Substring(0, 1);
+                string s施工区分2 = obj.施工区分_手入力.Substring(2, 1);
                 sData += obj.単価番号_手入力
                       + "\t" + obj.単位_手入力
                       + "\t" + obj.数量_手入力

@@ -71,17 +71,17 @@ namespace 管路内清掃工
                             App.dt.ks.dk.管フサ計算書list[KH_cnt].重量 = Math.Round(Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1) * 1.1, 6, MidpointRounding.AwayFromZero);
                             App.dt.ks.dk.管フサ計算書list[KH_cnt].施工区分 = inp.ks.C工事内容_計算詳細list[row].施工区分_手入力;
                             App.dt.ks.dk.管フサ計算書list[KH_cnt].備考 = inp.kd.C工事内容_データ入力list[row].備考_手入力;
-                            数量合計 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].数量_手入力.ToString());
-                            断面合計1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                            数量合計 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].数量_手入力);
+                            断面合計1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                             V1 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量;
                             if ( inp.ks.C工事内容_計算詳細list[row].V2 != "") {
-                                断面合計2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2.ToString());
+                                断面合計2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2);
                                 V2 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量2;
                             } else {
                                 // Rows without a second deposit rate add V1 and its weight to the
                                 // upper-range totals. This keeps the upper column of the total row
                                 // at least as large as the lower one.
-                                断面合計2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                                断面合計2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                                 V2 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量;
                             }
                             KH_cnt++;
@@ -194,44 +194,44 @@ namespace 管路内清掃工
                      case 1:    //清掃工
                      case 5:    //清掃工_迅速
                      case 6:    //清掃工_緊急2h
-                         土砂量 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                         土砂量 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                          break;
                      case 2:
-                         モルタル量1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                         モルタル量1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                          break;
                      case 3:
-                         コンクリート量1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                         コンクリート量1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                          break;
                      case 4:
                      case 8:
-                         管フサ量1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                         管フサ量1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                          break;
                     }
                 }
                 if (inp.ks.C工事内容_計算詳細list[row].V2 != "") {
                     switch (inp.kd.C工事内容_データ入力list[row].タイプ_code) {
                      case 2:
-                         モルタル量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2.ToString());
+                         モルタル量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2);
                          break;
                      case 3:
-                         コンクリート量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2.ToString());
+                         コンクリート量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2);
                          break;
                      case 4:
                      case 8:
-                         管フサ量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2.ToString());
+                         管フサ量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2);
                          break;
                     }
                 } else {
                     switch (inp.kd.C工事内容_データ入力list[row].タイプ_code) {
                      case 2:
-                         モルタル量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                         モルタル量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                          break;
                      case 3:
-                         コンクリート量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                         コンクリート量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                          break;
                      case 4:
                      case 8:
-                         管フサ量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                         管フサ量2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                          break;
                     }
                 }
@@ -558,19 +558,19 @@ namespace 管路内清掃工
             // 計算詳細.
             for (int row = 0; row < 計算詳細合計値_row; row++) {
                 if (inp.ks.C工事内容_計算詳細list[row].A1 != "") {
-                    A1 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].A1.ToString());
+                    A1 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].A1);
                 }
                 if (inp.ks.C工事内容_計算詳細list[row].A2 != "") {
-                    A2 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].A2.ToString());
+                    A2 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].A2);
                 }
                 if (inp.ks.C工事内容_計算詳細list[row].V1 != "") {
-                    V1 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1.ToString());
+                    V1 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
                 }
                 if (inp.ks.C工事内容_計算詳細list[row].V2 != "") {
-                    V2 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2.ToString());
+                    V2 +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2);
                 }
                 if (inp.ks.C工事内容_計算詳細list[row].etc != "") {
-                    etc +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].etc.ToString());
+                    etc +=Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].etc);
                 }
                 if (row + 1 == 99) {
                     break;
