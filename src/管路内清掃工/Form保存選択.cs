@@ -106,7 +106,6 @@ namespace 管路内清掃工
         /// </summary>
         private void bt上書き保存_Click(object sender, EventArgs e)
         {
-            Form入力画面 f入力 = new Form入力画面();
             ClassMdb db = new ClassMdb();
 
             {

@@ -11,8 +11,6 @@ namespace 管路内清掃工 {
 
             C管路内清掃工Inp inp = App.dt.ks.inp;
 
-            // 帳票テンプレートファイルパス
-            string tmpPath = @"\添付ファイル.txt";
             // データ部
             string sData = "";
 
@@ -39,15 +37,13 @@ namespace 管路内清掃工 {
             int iTo変更年 = 0;
 
             int iHe変更年 = 0;
-            string s作成場所;
             string s作成ファイル名;
             string s作成パス;
             string s作成パス全体;
 
             try {
 
-                s作成場所 = App.m_currentDir + @"\Def\出力帳票" + tmpPath;
-                s作成ファイル名 = cb出張所.Text.ToString() + "_";
+                s作成ファイル名 = cb出張所.Text + "_";
 
                 // Zero-pads the job number on the left to six characters. For example "123"
                 // becomes "000123", giving "<office>_000123K.txt". Input that is already six
@@ -71,8 +67,6 @@ namespace 管路内清掃工 {
 
                     return "";
                 }
-
-                FileInfo fi = new FileInfo(s作成場所);
 
                 s年度 = 年度設定();
 
@@ -168,7 +162,7 @@ namespace 管路内清掃工 {
                 sData += "[送付日付]" + "\t" + dtNow.ToString("yyyy/MM/dd HH:mm") + "\r\n";
                 sData += "[年度]" + "\t" + s年度 + "\r\n";
                 sData += "[工事情報]" + "\r\n";
-                sData += "[出張所]" + "\t" + cb出張所.Text.ToString() + "\r\n";
+                sData += "[出張所]" + "\t" + cb出張所.Text + "\r\n";
                 sData += "[作業番号]" + "\t" + inp.管掃_手入力 + "\r\n";
                 sData += "[施工場所Ⅰ]" + "\t" + inp.施工場所1_手入力 + "\r\n";
 
@@ -362,17 +356,13 @@ namespace 管路内清掃工 {
         private string 添付ファイル作成_T() {
             C管路内清掃工Inp inp = App.dt.ks.inp;
 
-            // 帳票テンプレートファイルパス
-            string tmpPath = @"\添付ファイル.txt";
             // データ部
             string sData = "";
 
-            string s作成場所;
             string s作成ファイル名;
             string s作成パス;
             string s作成パス全体;
-            s作成場所 = App.m_currentDir + @"\Def\出力帳票" + tmpPath;
-            s作成ファイル名 = cb出張所.Text.ToString() + "_";
+            s作成ファイル名 = cb出張所.Text + "_";
 
             for (int i = 0; i < (6 - inp.管掃_手入力.Length); i++) {
                 s作成ファイル名 += "0";
@@ -392,11 +382,9 @@ namespace 管路内清掃工 {
                 return "";
             }
 
-            FileInfo fi = new FileInfo(s作成場所);
-
             sData = "[管掃]" + "\r\n";
             sData += "[年度]" + "\t" + 年度設定() + "\r\n";
-            sData += "[出張所]" + "\t" + cb出張所.Text.ToString() + "\r\n";
+            sData += "[出張所]" + "\t" + cb出張所.Text + "\r\n";
             // The job number here comes from tx管掃.Text, while the file name uses inp.管掃_手入力.
             sData += "[作業番号]" + "\t" + tx管掃.Text + "\r\n";
 
