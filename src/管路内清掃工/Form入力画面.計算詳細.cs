@@ -13,7 +13,7 @@ namespace 管路内清掃工
             C管路内清掃工Inp inp = App.dt.ks.inp;
             int DH_cnt = 0, KH_cnt = 0;
             double 数量合計 = 0, 断面合計1 = 0, 断面合計2 = 0;
-            double V1 = 0, V2 = 0;
+            double 重量合計1 = 0, 重量合計2 = 0;
 
             // The running debris weight is reset before the lists are rebuilt, so calling this
             // method repeatedly does not accumulate totals.
@@ -73,16 +73,16 @@ namespace 管路内清掃工
                             App.dt.ks.dk.管フサ計算書list[KH_cnt].備考 = inp.kd.C工事内容_データ入力list[row].備考_手入力;
                             数量合計 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].数量_手入力);
                             断面合計1 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
-                            V1 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量;
+                            重量合計1 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量;
                             if ( inp.ks.C工事内容_計算詳細list[row].V2 != "") {
                                 断面合計2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V2);
-                                V2 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量2;
+                                重量合計2 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量2;
                             } else {
                                 // Rows without a second deposit rate add V1 and its weight to the
                                 // upper-range totals. This keeps the upper column of the total row
                                 // at least as large as the lower one.
                                 断面合計2 += Convert.ToDouble(inp.ks.C工事内容_計算詳細list[row].V1);
-                                V2 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量;
+                                重量合計2 += App.dt.ks.dk.管フサ計算書list[KH_cnt].重量;
                             }
                             KH_cnt++;
                             break;
@@ -98,9 +98,9 @@ namespace 管路内清掃工
                 App.dt.ks.dk.管フサ計算書list[KH_cnt].路線番号 = "計";
                 App.dt.ks.dk.管フサ計算書list[KH_cnt].数量m = 数量合計;
                 App.dt.ks.dk.管フサ計算書list[KH_cnt].数量m2 = 断面合計1;
-                App.dt.ks.dk.管フサ計算書list[KH_cnt].重量 = V1;
+                App.dt.ks.dk.管フサ計算書list[KH_cnt].重量 = 重量合計1;
                 App.dt.ks.dk.管フサ計算書list[KH_cnt].V2 = 断面合計2;
-                App.dt.ks.dk.管フサ計算書list[KH_cnt].重量2 = V2;
+                App.dt.ks.dk.管フサ計算書list[KH_cnt].重量2 = 重量合計2;
             }
 
         }
@@ -341,9 +341,9 @@ namespace 管路内清掃工
             string 管種 = "";
             string 管径 = "";
             double 数量 = 0.0;          //まるめ後数量
-            double num;
-            double A1=0, A2=0, V1 = 0, V2 = 0, v2 = 0;
-            int menu = 0;
+            double 管径m;
+            double A1=0, A2=0, V1 = 0, 平均V = 0, V2 = 0;
+            int 断面行 = 0;
             
             //--  管種、管径
             switch (inp.kd.C工事内容_データ入力list[row].管種_code){
@@ -462,45 +462,45 @@ namespace 管路内清掃工
                 switch (inp.kd.C工事内容_データ入力list[row].タイプ_code) {
                     case 1:
                         // The pipe diameter selects the row of the blockage cross-section table. A
-                        // diameter not listed here leaves menu at 0, which is the 250 row.
+                        // diameter not listed here leaves 断面行 at 0, which is the 250 row.
                         switch (管径) {
                             case "250":
-                                menu = 0;
+                                断面行 = 0;
                                 break;
                             case "300":
-                                menu = 1;
+                                断面行 = 1;
                                 break;
                             case "350":
-                                menu = 2;
+                                断面行 = 2;
                                 break;
                             case "400":
-                                menu = 3;
+                                断面行 = 3;
                                 break;
                             case "450":
-                                menu = 4;
+                                断面行 = 4;
                                 break;
                             case "500":
-                                menu = 5;
+                                断面行 = 5;
                                 break;
                             case "600":
-                                menu = 6;
+                                断面行 = 6;
                                 break;
                             case "700":
-                                menu = 7;
+                                断面行 = 7;
                                 break;
                         }
                         // The deposit depth is rounded up to the next band of 10 and capped at 50.
                         // For example, 15 uses the "20" column and 65 uses "50".
                         if (doseki1 <= 10) {
-                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[menu]["10"].ToString());
+                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[断面行]["10"].ToString());
                         } else if (doseki1 <= 20) {
-                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[menu]["20"].ToString());
+                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[断面行]["20"].ToString());
                         } else if (doseki1 <= 30) {
-                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[menu]["30"].ToString());
+                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[断面行]["30"].ToString());
                         } else if (doseki1 <= 40) {
-                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[menu]["40"].ToString());
+                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[断面行]["40"].ToString());
                         } else {
-                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[menu]["50"].ToString());
+                            A1 = Convert.ToDouble(App.ds単価DB.Tables["計算_円形管閉塞断面"].Rows[断面行]["50"].ToString());
                         }
                         V1 = A1 * 数量;
                         inp.ks.C工事内容_計算詳細list[row].A1 = Math.Round(A1, 6, MidpointRounding.AwayFromZero).ToString("F6");
@@ -513,26 +513,26 @@ namespace 管路内清掃工
                                             
                         // The diameter is converted from mm to m. Then area = π·d²/4 × rate/100.
                         // For example, 300 mm at 20 % gives 0.09 × π / 4 × 0.2 ≈ 0.014137 m2.
-                        num = Convert.ToDouble(管径)/1000;
-                        A1 = num*num*3.141592653589793/4*doseki1/100;                       
+                        管径m = Convert.ToDouble(管径)/1000;
+                        A1 = 管径m*管径m*3.141592653589793/4*doseki1/100;                       
                         V1 = A1 * 数量;
                         // With a second rate, the V2 field holds the volume at the second rate,
                         // and etc holds the mean of the two volumes. Without one, both fields
                         // equal V1.
                         if (doseki2 != 0) {
-                            A2 = num * num * 3.141592653589793 / 4 * doseki2 / 100;
-                            v2 = A2 * 数量;
-                            V2 = (V1 + v2) / 2;
+                            A2 = 管径m * 管径m * 3.141592653589793 / 4 * doseki2 / 100;
+                            V2 = A2 * 数量;
+                            平均V = (V1 + V2) / 2;
                         } else {
                             A2 = A1;
-                            v2 = A2 * 数量;
-                            V2 = V1;                               
+                            V2 = A2 * 数量;
+                            平均V = V1;                               
                         }
                         inp.ks.C工事内容_計算詳細list[row].A1 = Math.Round(A1, 6, MidpointRounding.AwayFromZero).ToString("F6");
                         inp.ks.C工事内容_計算詳細list[row].V1 = Math.Round(V1, 6, MidpointRounding.AwayFromZero).ToString("F6");
                         inp.ks.C工事内容_計算詳細list[row].A2 = Math.Round(A2, 6, MidpointRounding.AwayFromZero).ToString("F6");
-                        inp.ks.C工事内容_計算詳細list[row].V2 = Math.Round(v2, 6, MidpointRounding.AwayFromZero).ToString("F6");
-                        inp.ks.C工事内容_計算詳細list[row].etc = Math.Round(V2, 6, MidpointRounding.AwayFromZero).ToString("F6");
+                        inp.ks.C工事内容_計算詳細list[row].V2 = Math.Round(V2, 6, MidpointRounding.AwayFromZero).ToString("F6");
+                        inp.ks.C工事内容_計算詳細list[row].etc = Math.Round(平均V, 6, MidpointRounding.AwayFromZero).ToString("F6");
                         break;
                         
                     case 5:
