@@ -514,13 +514,13 @@ namespace 管路内清掃工
                         // The diameter is converted from mm to m. Then area = π·d²/4 × rate/100.
                         // For example, 300 mm at 20 % gives 0.09 × π / 4 × 0.2 ≈ 0.014137 m2.
                         管径m = Convert.ToDouble(管径)/1000;
-                        A1 = 管径m*管径m*3.141592653589793/4*doseki1/100;                       
+                        A1 = 管径m*管径m*Math.PI/4*doseki1/100;                       
                         V1 = A1 * 数量;
                         // With a second rate, the V2 field holds the volume at the second rate,
                         // and etc holds the mean of the two volumes. Without one, both fields
                         // equal V1.
                         if (doseki2 != 0) {
-                            A2 = 管径m * 管径m * 3.141592653589793 / 4 * doseki2 / 100;
+                            A2 = 管径m * 管径m * Math.PI / 4 * doseki2 / 100;
                             V2 = A2 * 数量;
                             平均V = (V1 + V2) / 2;
                         } else {
