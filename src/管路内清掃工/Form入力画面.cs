@@ -258,37 +258,37 @@ namespace 管路内清掃工
             //路線番号
             DgvTextAdd(dgv工事内容, "路線番号", "路線番号");
             dgv工事内容.Columns[iCol].Width = 50;
-            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip1;
+            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip路線番号;
             dgv工事内容.Columns[iCol++].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             //工事タイプ
             DgvComboAdd(dgv工事内容, "タイプ", "タイプ", "M_CB_03_工事タイプ");
             dgv工事内容.Columns[iCol].Width = 120;
-            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip2;
+            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStripタイプ;
             dgv工事内容.Columns[iCol++].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             //管種
             DgvComboAdd(dgv工事内容, "管種", "管種", "M_CB_04_管種");
             dgv工事内容.Columns[iCol].Width = 50;
-            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip3;
+            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip管種;
             dgv工事内容.Columns[iCol++].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             //管径
             DgvTextAdd(dgv工事内容, "管径", "管径");
             dgv工事内容.Columns[iCol].Width = 50;
-            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip4;
+            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip管径;
             dgv工事内容.Columns[iCol++].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             //土砂深 推積率1％
             DgvTextAdd(dgv工事内容, "土砂深 推積率1％", "土砂深 推積率1％");
             dgv工事内容.Columns[iCol].Width = 60;
-            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip5;
+            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip土砂深;
             dgv工事内容.Columns[iCol++].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             //推積率2％
             DgvTextAdd(dgv工事内容, "推積率2％", "推積率2％");
             dgv工事内容.Columns[iCol].Width = 60;
-            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip6;
+            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip堆積率2;
             dgv工事内容.Columns[iCol++].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             //延長　体積（m3）
@@ -299,7 +299,7 @@ namespace 管路内清掃工
             //施工区分
             DgvComboAdd(dgv工事内容, "施工区分", "施工区分", "M_CB_00_施工地域");
             dgv工事内容.Columns[iCol].Width = 50;
-            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip7;
+            dgv工事内容.Columns[iCol].ContextMenuStrip = contextMenuStrip施工区分;
             dgv工事内容.Columns[iCol++].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             //備考
